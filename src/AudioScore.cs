@@ -7,12 +7,12 @@ public class AudioScore : MonoBehaviour
     void Start()
     {
         GetComponent<AudioSource>().playOnAwake = false;
-        // The clip is assigned here and played on each 3D collision; 2D colliders never raise this
-        // parameterless OnCollisionEnter.
+        // The clip is assigned here and played on each 2D collision, through the parameterless
+        // OnCollisionEnter2D.
         GetComponent<AudioSource>().clip = Points;
     }
 
-    private void OnCollisionEnter()
+    private void OnCollisionEnter2D()
     {
         GetComponent<AudioSource>().Play();
     }

@@ -84,4 +84,13 @@ public class GameTests
         Assert.Equal("BlueBall", Play.Sprite("Mark1"));
         Assert.Equal(" 200", GameMaster.gm.countText.text);
     }
+
+    [Fact]
+    public void PlayerContactWithAWallPlaysPoints()
+    {
+        var player = StartLevel1();
+        player.transform.position = new Vector3(-7.5f, 0, 0);
+        Play.Step("");
+        Assert.True(player.GetComponent<AudioSource>().isPlaying);
+    }
 }
