@@ -11,8 +11,8 @@ public class GameMaster : MonoBehaviour
     {
         // A single static instance; the last GameMaster to wake wins.
         gm = this;
-        // This also adds 100, so the score starts at 100, not 0.
-        setCountText();
+        // The score is shown as it stands, so it starts at 0.
+        countText.text = " "+count;
 
     }
 

@@ -76,13 +76,14 @@ public class GameTests
     public void MarkerTurnsBlueAndScores100Once()
     {
         var player = StartLevel1();
+        Assert.Equal(" 0", GameMaster.gm.countText.text);
         foreach (var x in new[] { 3f, 0f, 3f })
         {
             player.transform.position = new Vector3(x, 0, 0);
             Play.Step("");
         }
         Assert.Equal("BlueBall", Play.Sprite("Mark1"));
-        Assert.Equal(" 200", GameMaster.gm.countText.text);
+        Assert.Equal(" 100", GameMaster.gm.countText.text);
     }
 
     [Fact]
