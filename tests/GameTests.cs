@@ -36,7 +36,7 @@ public class GameTests
     [InlineData("LeftArrow", -1, 0, 200)]
     [InlineData("DownArrow RightArrow", 1, -1, 300)]
     [InlineData("LeftArrow UpArrow", -1, 1, 0)]
-    public void ArrowKeysPushThePlayerAndSetState(string keys, int x, int y, float state)
+    public void ArrowKeysPushThePlayerAndSetStateAndTheCameraFollows(string keys, int x, int y, float state)
     {
         var player = StartLevel1();
         Play.Step(keys);
